@@ -24,11 +24,11 @@ namespace ZalleDor
                 WatchListRecords.WatchlistRecords.Clear();
 
                 if (ApplicationPath.FileExists(filename))
-                    foreach (String string1 in FileFunctions.ReadAsciiFile(filename, true))
+                    foreach (String line in FileFunctions.ReadAsciiFile(filename, true))
                     {
                         VariablesWatchListRecords objWatch = new VariablesWatchListRecords();
 
-                        List<String> strings = StringFunctions.ParseCommaDelimitedData(string1);
+                        List<String> strings = StringFunctions.ParseCommaDelimitedData(line);
 
                         objWatch.Call = strings[0];
                         objWatch.Description = strings[1];
