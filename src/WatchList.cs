@@ -28,10 +28,10 @@ namespace ZalleDor
                     {
                         VariablesWatchListRecords objWatch = new VariablesWatchListRecords();
 
-                        List<String> strings = StringFunctions.ParseCommaDelimitedData(line);
+                        List<String> fields = StringFunctions.ParseCommaDelimitedData(line);
 
-                        objWatch.Call = strings[0];
-                        objWatch.Description = strings[1];
+                        objWatch.Call = fields[0];
+                        objWatch.Description = fields[1];
 
                         WatchListRecords.WatchlistRecords.Add(objWatch);
                     }
